@@ -55,9 +55,7 @@ namespace GenBG
         /// </summary>
         public string colToString(Color col)
         {
-            // ToArgb includes the alpha byte, so an opaque colour gives eight hex digits; white
-            // prints as #FFFFFFFF, not #FFFFFF.
-            return string.Format("#{0:X06}", col.ToArgb());
+            return string.Format("#{0:X06}", col.ToArgb() & 0xFFFFFF);
         }
 
         /// <summary>
