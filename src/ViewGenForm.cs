@@ -452,12 +452,12 @@ namespace GenBG
 			if(work)
 			{
 				work=false;
-				// bSave is read by the next paint, which saves that frame. Sleep blocks the UI
-				// thread for two seconds before the timer stops.
+				// bSave is read by the paint forced below, which saves that frame and puts the
+				// file's name in the title.
 				bSave=true;
-				Thread.Sleep(2000);
 				this.timer1.Stop();
 				this.Text="Результат генерации + Стоп -> Кликни, чтобы начать";
+				pictureBox1.Refresh();
 			}
 			else
 			{
