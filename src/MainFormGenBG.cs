@@ -79,6 +79,7 @@ namespace GenBG
             viewform.BackColor = col_bg;
             // Modal, so the user cannot change settings while the preview is open.
             viewform.ShowDialog();
+            viewform.Dispose();
         }
 
         /// <summary>

@@ -34,12 +34,12 @@ namespace GenBG
         {
             if (File.Exists(file_path))
             {
-                FileStream fs = new FileStream(file_path, FileMode.Open);
-                // A file holding another root type gives null through the as cast; a damaged file
-                // throws here and the stream is not closed.
-                AppCfg result = formatter.Deserialize(fs) as AppCfg;
-                fs.Close();
-                return result;
+                using (FileStream fs = new FileStream(file_path, FileMode.Open))
+                {
+                    // A file holding another root type gives null through the as cast; a damaged
+                    // file throws here, and the stream is still closed.
+                    return formatter.Deserialize(fs) as AppCfg;
+                }
             }
             else
                 return new AppCfg();

@@ -88,6 +88,8 @@ namespace GenBG
 				{
 						// прокрутка
 					case 0:
+						// Without a text file (or with an empty one) there is nothing to type.
+						if(txt.Length==0) break;
             // ind_txt steps through the text length and wraps to zero, so it cycles from frame to
             // frame.
             ind_txt = (ind_txt + 1) % txt.Length;
@@ -127,6 +129,7 @@ namespace GenBG
 								// (height divided by font height), the first visible line moves on
 								// by one, so the text scrolls up.
 								f_str++;
+								f_str %= ar_txt.Length;
 							}
 						}
 						break;
@@ -149,6 +152,7 @@ namespace GenBG
 							if((last_str-f_str+ar_txt.Length)%ar_txt.Length>this.pictureBox1.Height/fnt.Height)
 							{
 								f_str++;
+								f_str %= ar_txt.Length;
 							}
 						}
 						break;
@@ -170,16 +174,16 @@ namespace GenBG
 							switch(nn[i] % 4)
 							{
 								case 0:
-									gr.DrawRectangle(new Pen(c,5),r1);
+									using(Pen pc = new Pen(c,5)) gr.DrawRectangle(pc,r1);
 									break;
 								case 1:
-									gr.DrawEllipse(new Pen(c,5),r1);
+									using(Pen pc = new Pen(c,5)) gr.DrawEllipse(pc,r1);
 									break;
 								case 2:
-									gr.FillRectangle(new SolidBrush(c),r1);
+									using(SolidBrush sc = new SolidBrush(c)) gr.FillRectangle(sc,r1);
 									break;
 								case 3:
-									gr.FillEllipse(new SolidBrush(c),r1);
+									using(SolidBrush sc = new SolidBrush(c)) gr.FillEllipse(sc,r1);
 									break;
 							}
 						}
@@ -232,7 +236,7 @@ namespace GenBG
 									break;
 							}
 
-							gr.FillRectangle(new SolidBrush(ci),r1);
+							using(SolidBrush sci = new SolidBrush(ci)) gr.FillRectangle(sci,r1);
 							gr.DrawLine(pen1,r1.X+5,r1.Y+5,r1.X+5,r1.Y+r1.Height-5);
 							gr.DrawLine(pen1,r1.X+5,r1.Y+r1.Height-5,r1.X+r1.Width-5,r1.Y+r1.Height-5);
 
@@ -245,10 +249,10 @@ namespace GenBG
 								for(int j=0;j<20;j++)
 								{
 									p1.X=(j+1)*r1.Width/21+r1.X+5;
-									// Point heights are the value modulo (quarter height - 15),
+									// Point heights are the value modulo (quarter height - 15, at least 1),
 									// plus a 5 pixel margin, which keeps them inside the axes.
-									p1.Y=(nn[i+j])%(r1.Height-15)+r1.Y+5;
-									gr.DrawLine(new Pen(c,3),p0,p1);
+									p1.Y=(nn[i+j])%Math.Max(r1.Height-15,1)+r1.Y+5;
+									using(Pen pc = new Pen(c,3)) gr.DrawLine(pc,p0,p1);
 									p0=p1;
 
 								}
@@ -260,8 +264,8 @@ namespace GenBG
 								for(int j=0;j<20;j++)
 								{
 									p1.X=(j+1)*r1.Width/21+r1.X+5;
-									p1.Y=(nn[i+j])%(r1.Height-15)+r1.Y+5;
-									gr.FillRectangle(new SolidBrush(c),p0.X+3,p1.Y,r1.Width/21,r1.Height-p1.Y-10);
+									p1.Y=(nn[i+j])%Math.Max(r1.Height-15,1)+r1.Y+5;
+									using(SolidBrush sc = new SolidBrush(c)) gr.FillRectangle(sc,p0.X+3,p1.Y,r1.Width/21,r1.Y+r1.Height-p1.Y-10);
 									p0=p1;
 
 								}
@@ -272,6 +276,8 @@ namespace GenBG
 						break;
 				}
 				gbg.Dispose();
+				gsim.Dispose();
+				pen2.Dispose();
 			}
 
 			if(bSave)

@@ -68,6 +68,84 @@ public class WindowTests
             Assert.Equal("#123456", form.colToString(Color.FromArgb(0x12, 0x34, 0x56)));
     }
 
+    static ViewGenForm StartAndStop(string text, int mode, Action<ViewGenForm> running)
+    {
+        var view = new ViewGenForm();
+        view.cfg = new AppCfg
+        {
+            Col1 = Color.DarkBlue, Col2 = Color.LightBlue, Col_bg = Color.White, Col_sim = Color.Black,
+            NameFile = text, Grad = false, Mode = mode
+        };
+        view.BackColor = Color.White;
+        view.Show();
+        Call(view, "pictureBox1_Click");
+        running(view);
+        Call(view, "pictureBox1_Click");
+        return view;
+    }
+
+    static bool LowerHalfHas(string png, Func<Color, bool> wanted)
+    {
+        using (var bm = new Bitmap(png))
+            for (int x = 0; x < bm.Width; x++)
+                for (int y = bm.Height / 2; y < bm.Height; y++)
+                    if (wanted(bm.GetPixel(x, y))) return true;
+        return false;
+    }
+
+    [Fact]
+    public void TypingWithoutTextFileStillSavesFrame()
+    {
+        try
+        {
+            var view = StartAndStop("/nonexistent/text.txt", 0, v => Pump(300));
+            Assert.True(File.Exists("proba0.png"));
+            Assert.EndsWith("proba0.png", view.Text);
+            view.Close();
+        }
+        finally { File.Delete("proba0.png"); }
+    }
+
+    [Fact]
+    public void TypingKeepsScrollingAfterTextWrapsTwice()
+    {
+        string text = Path.GetTempFileName();
+        File.WriteAllText(text, string.Join("\n", new string('W', 100).ToCharArray()));
+        try
+        {
+            // One-character lines: each paint types a whole line, so 250 paints go round the 100 lines twice and more.
+            var view = StartAndStop(text, 0, v =>
+            {
+                var box = (PictureBox)Get(v, "pictureBox1");
+                for (int i = 0; i < 250; i++) box.Refresh();
+            });
+            Assert.True(LowerHalfHas("proba0.png", c => c.R < 128));
+            view.Close();
+        }
+        finally
+        {
+            File.Delete(text);
+            File.Delete("proba0.png");
+        }
+    }
+
+    [Fact]
+    public void BarChartInLowerQuarterIsDrawn()
+    {
+        try
+        {
+            // 401 puts every chart in the lower left quarter (401/200 = 2) as bars (odd), coloured 145,145,145.
+            var view = StartAndStop(null, 4, v =>
+            {
+                int[] nn = (int[])Get(v, "nn");
+                for (int i = 0; i < nn.Length; i++) nn[i] = 401;
+            });
+            Assert.True(LowerHalfHas("proba4.png", c => c.R == 145 && c.G == 145 && c.B == 145));
+            view.Close();
+        }
+        finally { File.Delete("proba4.png"); }
+    }
+
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
@@ -81,17 +159,7 @@ public class WindowTests
         File.WriteAllText(text, "Первая строка текста\nВторая строка\nТретья");
         try
         {
-            var view = new ViewGenForm();
-            view.cfg = new AppCfg
-            {
-                Col1 = Color.DarkBlue, Col2 = Color.LightBlue, Col_bg = Color.White, Col_sim = Color.Black,
-                NameFile = text, Grad = false, Mode = mode
-            };
-            view.BackColor = Color.White;
-            view.Show();
-            Call(view, "pictureBox1_Click");
-            Pump(1500);
-            Call(view, "pictureBox1_Click");
+            var view = StartAndStop(text, mode, v => Pump(1500));
             Assert.True(File.Exists(png));
             Assert.EndsWith(png, view.Text);
             using (var bm = new Bitmap(png))
