@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Threading;
 using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
@@ -69,7 +68,6 @@ namespace GenBG
 
 				Point p = new Point(0,0);
 				int nn2=0;
-				float dd = this.pictureBox1.Width/fnt.SizeInPoints;
 
 				if(!cfg.Grad)
 				{
@@ -143,8 +141,6 @@ namespace GenBG
 
 						for(int i=0;i<nn3;i++)
 						{
-            				string ch = Convert.ToString(nn[i],2);
-
 							// The row index is reversed, so f_str is drawn at the bottom and the
 							// newest line at the top.
 							p.Y = (nn3-1-i)*fnt.Height;
@@ -327,7 +323,7 @@ namespace GenBG
             // This sets the line length threshold: width 800 gives 800/13+30 = 91. A line is
             // stored only once it exceeds the threshold, and any remainder after the last value is
             // dropped.
-            int dd =(int)( this.pictureBox1.Width/(13)+30);
+            int dd = this.pictureBox1.Width/13+30;
             ArrayList t = new ArrayList();
             for(int i=0;i<10000;i++)
             {
@@ -407,7 +403,7 @@ namespace GenBG
 					// the new width. The random spacing is drawn again.
 					Random rndm2 = new Random((int)(DateTime.Now.Ticks%10000000));
 					ArrayList t = new ArrayList();
-					int dd =(int)( this.pictureBox1.Width/(13)+30);
+					int dd = this.pictureBox1.Width/13+30;
 					if(cfg.Mode==1)
 					{
 						StringBuilder sb = new StringBuilder();
