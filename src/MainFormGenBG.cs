@@ -192,8 +192,6 @@ namespace GenBG
             Bitmap screenBitmap = new Bitmap(pictureBoxGrad.Width, pictureBoxGrad.Height);
             Graphics g = Graphics.FromImage(screenBitmap);
             g.Clear(pictureBoxGrad.BackColor);
-            Brush bb = new SolidBrush(col_bg);
-            Brush bs = new SolidBrush(col_sim);
             // The box is split in two halves: left blends background into colour 1, right blends
             // symbol colour into colour 2. With width 194 each half is 97 pixels wide.
             Rectangle rect = new Rectangle(0, 0, pictureBoxGrad.Width / 2, pictureBoxGrad.Height);
@@ -204,8 +202,6 @@ namespace GenBG
             rect.X = pictureBoxGrad.Width / 2;
             Brush lgb1 = new LinearGradientBrush(rect, col_sim, col2, LinearGradientMode.Vertical);
             g.FillRectangle(lgb1, rect);
-            bb.Dispose();
-            bs.Dispose();
             lgb0.Dispose();
             lgb1.Dispose();
             e.Graphics.DrawImage(screenBitmap, new Point(0, 0));

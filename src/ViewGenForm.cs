@@ -45,13 +45,7 @@ namespace GenBG
 			// инициализируем битовый рисунок и графический объект
 			Bitmap bm = new Bitmap(this.pictureBox1.Width,this.pictureBox1.Height);
 			Graphics gr = Graphics.FromImage(bm);
-			Pen pen = new Pen(Brushes.Yellow,3);
-			Pen pen0 = new Pen(Brushes.Red,3);
 			Pen pen1 = new Pen(Brushes.Black,3);
-			SolidBrush sbr = new SolidBrush(Color.Red);
-			SolidBrush sbg = new SolidBrush(Color.Green);
-			SolidBrush sby = new SolidBrush(Color.Yellow);
-			SolidBrush sbb = new SolidBrush(Color.Black);
 
 			Font fnt = new Font(FontFamily.GenericMonospace,13,FontStyle.Bold);
 
@@ -64,7 +58,6 @@ namespace GenBG
 				gbg = new LinearGradientBrush(r,this.cfg.Col_bg,this.cfg.Col1,LinearGradientMode.Vertical);
 				Brush gsim;
 				gsim = new LinearGradientBrush(new Rectangle(0,0,10,20),this.cfg.Col_sim,this.cfg.Col2,LinearGradientMode.Vertical);
-				Pen pen2 = new Pen(gsim,3);
 
 				Point p = new Point(0,0);
 				int nn2=0;
@@ -273,7 +266,6 @@ namespace GenBG
 				}
 				gbg.Dispose();
 				gsim.Dispose();
-				pen2.Dispose();
 			}
 
 			if(bSave)
@@ -288,13 +280,7 @@ namespace GenBG
 			}
 			e.Graphics.DrawImage(bm,new Point(0,0));
 			fnt.Dispose();
-			sbb.Dispose();
-			sby.Dispose();
-			sbg.Dispose();
-			sbr.Dispose();
 			pen1.Dispose();
-			pen0.Dispose();
-			pen.Dispose();
 			gr.Dispose();
 			bm.Dispose();
 		}
