@@ -60,7 +60,7 @@ namespace GenBG
 				gsim = new LinearGradientBrush(new Rectangle(0,0,10,20),this.cfg.Col_sim,this.cfg.Col2,LinearGradientMode.Vertical);
 
 				Point p = new Point(0,0);
-				int nn2=0;
+				int n_row=0;
 
 				if(!cfg.Grad)
 				{
@@ -74,7 +74,7 @@ namespace GenBG
 				gr.FillRectangle(gbg,r);
 
 
-				int nn3;
+				int cnt_str;
 				switch (cfg.Mode)
 				{
 						// прокрутка
@@ -87,17 +87,17 @@ namespace GenBG
 
             // Counts the complete lines from f_str up to last_str around the circular line array.
             // For example, with 10 lines, f_str 8 and last_str 2, (2-8+10)%10 gives 4.
-            nn3=(last_str-f_str+ar_txt.Length)%ar_txt.Length;
-						for(int i=0;i<nn3;i++)
+            cnt_str=(last_str-f_str+ar_txt.Length)%ar_txt.Length;
+						for(int i=0;i<cnt_str;i++)
 						{
 							if(f_str==last_str) break;
 							p.X = 0;
-							p.Y=nn2*fnt.Height;
+							p.Y=n_row*fnt.Height;
 							gr.DrawString(ar_txt[(f_str+i)%ar_txt.Length],fnt,gsim,p);
-							nn2++;
+							n_row++;
 						}
 						p.X = 0;
-						p.Y=nn2*fnt.Height;
+						p.Y=n_row*fnt.Height;
 						// Typewriter effect: each frame shows one more character of the current
 						// line. When the line is complete it is committed and the next line
 						// starts.
@@ -130,13 +130,13 @@ namespace GenBG
 						last_str++;						
 						last_str %= ar_txt.Length;
 						// первая
-						nn3=(last_str-f_str+ar_txt.Length)%ar_txt.Length;
+						cnt_str=(last_str-f_str+ar_txt.Length)%ar_txt.Length;
 
-						for(int i=0;i<nn3;i++)
+						for(int i=0;i<cnt_str;i++)
 						{
 							// The row index is reversed, so f_str is drawn at the bottom and the
 							// newest line at the top.
-							p.Y = (nn3-1-i)*fnt.Height;
+							p.Y = (cnt_str-1-i)*fnt.Height;
 							gr.DrawString(ar_txt[(i+f_str)%ar_txt.Length],fnt,gsim,p);
 							if((last_str-f_str+ar_txt.Length)%ar_txt.Length>this.pictureBox1.Height/fnt.Height)
 							{
@@ -183,9 +183,9 @@ namespace GenBG
 							ind_txt = (ind_txt + 1) % ar_txt.Length;
 							for(int i=0;i<this.pictureBox1.Height/fnt.Height;i++)
 							{
-								p.Y = nn2*fnt.Height;
+								p.Y = n_row*fnt.Height;
 								gr.DrawString(ar_txt[(i+ind_txt)%ar_txt.Length],fnt,gsim,p);
-								nn2++;
+								n_row++;
 							}
 						break;
 					case 4:
@@ -305,15 +305,15 @@ namespace GenBG
 				if(cfg.Mode==1 || cfg.Mode==3)
 				{
             // The seed is the tick count modulo 10,000,000.
-            Random rndm2 = new Random((int)(DateTime.Now.Ticks%10000000));
+            Random rndm = new Random((int)(DateTime.Now.Ticks%10000000));
             // This sets the line length threshold: width 800 gives 800/13+30 = 91. A line is
             // stored only once it exceeds the threshold, and any remainder after the last value is
             // dropped.
-            int dd = this.pictureBox1.Width/13+30;
+            int len_str = this.pictureBox1.Width/13+30;
             ArrayList t = new ArrayList();
             for(int i=0;i<10000;i++)
             {
-							nn[i]=rndm2.Next(0,int.MaxValue);
+							nn[i]=rndm.Next(0,int.MaxValue);
 						}
 						if(cfg.Mode==1)
 						{
@@ -325,7 +325,7 @@ namespace GenBG
           						{
             						// Next(0,20) returns 0 to 19, so 9 of the 20 outcomes (11 to
             						// 19) put a space before the digit.
-            						if(rndm2.Next(0,20)>10)
+            						if(rndm.Next(0,20)>10)
             						{
     									sb.Append(" "+ss.Substring(j,1));
             						}
@@ -334,7 +334,7 @@ namespace GenBG
     									sb.Append(ss.Substring(j,1));
 									}
           						}
-								if(sb.Length>dd)
+								if(sb.Length>len_str)
 								{
 									t.Add(sb.ToString());
 									sb.Clear();
@@ -349,7 +349,7 @@ namespace GenBG
 							{
 							  	string ss = Convert.ToString(nn[i],2);
 								sb.Append(ss);
-								if(sb.Length>dd)
+								if(sb.Length>len_str)
 								{
 									t.Add(sb.ToString());
 									sb.Clear();
@@ -387,9 +387,9 @@ namespace GenBG
 				{
 					// A resize rebuilds the lines from the existing numbers with the threshold for
 					// the new width. The random spacing is drawn again.
-					Random rndm2 = new Random((int)(DateTime.Now.Ticks%10000000));
+					Random rndm = new Random((int)(DateTime.Now.Ticks%10000000));
 					ArrayList t = new ArrayList();
-					int dd = this.pictureBox1.Width/13+30;
+					int len_str = this.pictureBox1.Width/13+30;
 					if(cfg.Mode==1)
 					{
 						StringBuilder sb = new StringBuilder();
@@ -398,7 +398,7 @@ namespace GenBG
 							string ss = nn[i].ToString();
 							for(int j=0;j<ss.Length;j++)
 							{
-								if(rndm2.Next(0,20)>10)
+								if(rndm.Next(0,20)>10)
 								{
 									sb.Append(" "+ss.Substring(j,1));
 								}
@@ -407,7 +407,7 @@ namespace GenBG
 									sb.Append(ss.Substring(j,1));
 								}
 							}
-							if(sb.Length>dd)
+							if(sb.Length>len_str)
 							{
 								t.Add(sb.ToString());
 								sb.Clear();
@@ -422,7 +422,7 @@ namespace GenBG
 						{
 							string ss = Convert.ToString(nn[i],2);
 							sb.Append(ss);
-							if(sb.Length>dd)
+							if(sb.Length>len_str)
 							{
 								t.Add(sb.ToString());
 								sb.Clear();
